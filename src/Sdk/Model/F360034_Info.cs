@@ -1,0 +1,11 @@
+using HSUCF.WPF.Core;
+
+namespace CYVAZA.ProdBranchMgr.Sdk.Model
+{
+    /// <summary>
+    /// No fields yet; it only inherits change notification from ObservableObject.
+    /// </summary>
+    public class F360034_Info : ObservableObject
+    {
+    }
+}
