@@ -1,4 +1,3 @@
-using HSUF.Framework.Core;
 using CYVAZA.ProdBranchMgr.Sdk.Command;
 
 namespace CYVAZA.ProdBranchMgr

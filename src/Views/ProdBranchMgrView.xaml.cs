@@ -5,7 +5,6 @@ using CYVAZA.ProdBranchMgr.ViewModels;
 using CYVAZA.ProdBranchMgr.Sdk.Model;
 using HSUCF.WPF.Core;
 using HSUCF.WPF.Controls;
-using HSUCF.WPF.Controls.Dialog;
 using HSUF.Framework.Core.Plugin;
 
 namespace CYVAZA.ProdBranchMgr.Views {

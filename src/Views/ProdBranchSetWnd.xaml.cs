@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using CYVAZA.ProdBranchMgr.ViewModels;
 using CYVAZA.ProdBranchMgr.Sdk.Model;
 using HSUF.Framework.Core.Plugin;
-using HSUCF.WPF.Controls.Dialog;
 using HSUCF.WPF.Controls;
 
 namespace CYVAZA.ProdBranchMgr.Views {
