@@ -31,5 +31,19 @@ namespace CYVAZA.ProdBranchMgr.Views {
             // Stops the click from bubbling further.
             e.Handled = true;
         }
+        private void editMenu_Click(object sender, RoutedEventArgs e) {
+            (this.DataContext as ProdBranchMgrViewModel).btnTargeEditChickCommand.Execute(this.dataGrid.SelectedItem);
+            e.Handled = true;
+        }
+        private void delMenu_Click(object sender, RoutedEventArgs e) {
+            (this.DataContext as ProdBranchMgrViewModel).btnTargeDelChickCommand.Execute(this.dataGrid.SelectedItem);
+            e.Handled = true;
+        }
+        private void dataGrid_Loaded(object sender, RoutedEventArgs e) {
+            (this.DataContext as ProdBranchMgrViewModel).DataGridLoadedCommand.Execute(this.dataGrid);
+        }
+        private void Pagination_PageIndexChanged(object sender, EventArgs e) {
+            (this.DataContext as ProdBranchMgrViewModel).PageIndexChangeCommand.Execute(this.Pagination.CurrentPageIndex);
+        }
     }
 }

@@ -24,5 +24,8 @@ namespace CYVAZA.ProdBranchMgr.Views {
             // Passing Close lets the view model shut this window once it is done.
             this.DataContext = new ProdBranchSetViewModel(MenuId, Info, IsUpdate, Close, Source360012);
         }
+        private void BranchNo_LostFocus(object sender, RoutedEventArgs e) {
+            (this.DataContext as ProdBranchSetViewModel).LostFocusCommand.Execute(null);
+        }
     }
 }

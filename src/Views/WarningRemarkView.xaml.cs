@@ -17,5 +17,11 @@ namespace CYVAZA.ProdBranchMgr.Views {
             InitializeComponent();
             SetUfcViewModel<WarningRemarkViewModel>();
         }
+        private void Window_Loaded(object sender, RoutedEventArgs e) {
+            (this.DataContext as WarningRemarkViewModel).LoadedCommand.Execute(null);
+        }
+        private void Window_Closed(object sender, System.EventArgs e) {
+            (this.DataContext as WarningRemarkViewModel).ClosedCommand.Execute(null);
+        }
     }
 }
