@@ -170,9 +170,12 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 return new RelayCommand<object>((o) =>
                 {
                     // Runs only when the command parameter is non-null. The filtered result is
-                    // paged from the current page index, which is not reset to 1.
+                    // paged from page 1, so a page index past its end shows no empty page.
                     if (o != null)
+                    {
+                        CurrentPageIndex = 1;
                         PaginationData(SearchProductInfoAction(F360012_InfoList, SearchKey));
+                    }
                 });
             }
         }

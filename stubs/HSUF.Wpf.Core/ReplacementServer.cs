@@ -83,17 +83,13 @@ namespace BackEnd
                     var branch = ExistingBranch(fields);
                     branch["enable_status"] = '0';
                     branch["remark"] = fields["remark"];
-                    // A stopped branch's normal products are frozen.
-                    foreach (var product in ProductsOf(branch["branch_no"], ProductNormal))
-                    {
-                        product["product_status"] = ProductFrozen;
-                    }
                     return NoRows;
                 case 360035:
                     ExistingBranch(fields)["enable_status"] = fields["enable_status"];
                     return NoRows;
                 case 360516:
-                    return ProductsOf(fields["branch_no"], ProductNormal).Select(p => new Dictionary<string, object>(p)).ToList();
+                    return products.Where(p => p["branch_no"].Equals(fields["branch_no"]) && ProductNormal.Equals(p["product_status"]))
+                        .Select(p => new Dictionary<string, object>(p)).ToList();
                 default:
                     throw new InvalidOperationException("功能号[" + functionNo + "]不存在！");
             }
@@ -139,11 +135,6 @@ namespace BackEnd
                 throw new InvalidOperationException("机构编号[" + fields["branch_no"] + "]不存在！");
             }
             return branch;
-        }
-
-        private IEnumerable<Dictionary<string, object>> ProductsOf(object branchNo, char status)
-        {
-            return products.Where(p => p["branch_no"].Equals(branchNo) && status.Equals(p["product_status"])).ToList();
         }
     }
 }

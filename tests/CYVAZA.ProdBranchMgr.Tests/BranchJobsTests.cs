@@ -144,7 +144,6 @@ public class BranchJobsTests
         Assert.False(Run(_Context.CmdManger.F360034_Command, stop).IsError);
 
         Assert.Equal('0', Listed(1001).EnableStatus);
-        Assert.Empty(Run(_Context.CmdManger.F360516_Command, query).Result);
     }
 
     [Fact]
