@@ -19,29 +19,11 @@ namespace HSUCF.WPF.Core
         }
     }
 
-    public class RelayCommand : ICommand
+    public class RelayCommand : RelayCommand<object>
     {
-        private readonly Action execute;
-
         public RelayCommand(Action execute)
+            : base(o => execute())
         {
-            this.execute = execute;
-        }
-
-        public event EventHandler CanExecuteChanged
-        {
-            add { }
-            remove { }
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return true;
-        }
-
-        public void Execute(object parameter)
-        {
-            execute();
         }
     }
 
