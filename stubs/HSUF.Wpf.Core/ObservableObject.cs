@@ -11,15 +11,10 @@ namespace HSUCF.WPF.Core
 
         protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
         {
-            RaisePropertyChanged(((MemberExpression)property.Body).Member.Name);
-        }
-
-        protected void RaisePropertyChanged(string propertyName)
-        {
             var handler = PropertyChanged;
             if (handler != null)
             {
-                handler(this, new PropertyChangedEventArgs(propertyName));
+                handler(this, new PropertyChangedEventArgs(((MemberExpression)property.Body).Member.Name));
             }
         }
     }
