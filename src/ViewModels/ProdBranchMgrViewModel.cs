@@ -254,14 +254,14 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                     }
 
                     // With no branch number the current search and page are kept. With one, the
-                    // page jumps to that branch, and the search filter is not applied.
+                    // page of the filtered list jumps to that branch.
                     if (branchNo == null)
                     {
                         PaginationData(SearchProductInfoAction(F360012_InfoList, SearchKey));
                     }
                     else
                     {
-                        PaginationPositionNewItem(F360012_InfoList, branchNo);
+                        PaginationPositionNewItem(SearchProductInfoAction(F360012_InfoList, SearchKey), branchNo);
 
                     }
                 }
@@ -523,11 +523,13 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             var cureentItem = sourceInfoList.FirstOrDefault(x => x.BranchNo.ToString().Equals(branchNo));
             if (cureentItem == null)
             {
+                PaginationData(sourceInfoList);
                 return;
             }
             int itemIndex = sourceInfoList.IndexOf(cureentItem);
             PageSize = PageSize == 0 ? 1 : PageSize;
             RecordCount = sourceInfoList.Count;
+            MaxPageCount = (RecordCount + PageSize - 1) / PageSize;
             // Maps a zero-based item index to its one-based page. Example with PageSize 10: index
             // 0 gives page 1, index 9 gives page 1, and index 10 gives page 2.
             CurrentPageIndex = (itemIndex + PageSize) / PageSize;

@@ -431,10 +431,10 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 {
                     foreach (var info in SourceInfo)
                     {
-                        // Compares the branch number as text against the number typed. For
-                        // example, "0012" does not match a branch numbered 12, so this check
-                        // passes it even though it parses to the same Int32.
-                        if (info.BranchNo.ToString() == BranchNo)
+                        // Compares the branch number with the number typed, once parsed. For
+                        // example, "0012" matches a branch numbered 12, as the request would send
+                        // the same Int32.
+                        if (Int32.TryParse(BranchNo, out Int32 no) && info.BranchNo == no)
                         {
                             HsMessageBox.Show("公司编号：" + BranchNo + " 已经存在,请重新输入！");
                             // Clearing the field makes the duplicate fail validation instead of

@@ -164,7 +164,7 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Model
 		
 		/// <summary>
 		/// IsEdtbtnEnabled is computed from this value. Setting it raises a change notification
-		/// only for ProductStatus, not for IsEdtbtnEnabled.
+		/// for ProductStatus and for IsEdtbtnEnabled.
 		/// </summary>
 		public char ProductStatus
 		{
@@ -176,6 +176,7 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Model
 			{
 				product_status = value;
 				RaisePropertyChanged(() => this.ProductStatus);
+				RaisePropertyChanged(() => this.IsEdtbtnEnabled);
 			}
 		}
 		
@@ -367,11 +368,10 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Model
 			{
 				return ptprod_sub_type;
 			}
-			// This setter raises no change notification, so bound controls only see the value that
-			// was present when the binding last read it.
 			set
 			{
 				ptprod_sub_type = value;
+				RaisePropertyChanged(() => this.PtprodSubType);
 			}
 		}
 		

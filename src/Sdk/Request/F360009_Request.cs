@@ -162,7 +162,7 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
         }
 
         /// <summary>
-        /// Builds a logging string in a JSON-like shape; entries are not comma separated, and null
+        /// Builds a logging string in a JSON shape; entries are comma separated, and null
         /// strings show as empty quotes.
         /// </summary>
         public override string ToString()
@@ -170,24 +170,24 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
             StringBuilder sb = new StringBuilder();
             sb.Append("{");
             sb.Append("\"AuditAction\":" + "\"" + this.AuditAction.ToString() + "\"");
-            sb.Append("\"MenuId\":\"" + this.MenuId + "\"");
-            sb.Append("\"BranchNo\":\"" + this.BranchNo + "\"");
-            sb.Append("\"BranchName\":" + "\"" + this.BranchName + "\"");
-            sb.Append("\"UpBranchNo\":\"" + this.UpBranchNo + "\"");
-            sb.Append("\"BranchType\":" + "\"" + this.BranchType.ToString() + "\"");
-            sb.Append("\"BranchZone\":\"" + this.BranchZone + "\"");
-            sb.Append("\"TreeLevel\":\"" + this.TreeLevel + "\"");
-            sb.Append("\"LocalNo\":" + "\"" + this.LocalNo + "\"");
-            sb.Append("\"Contact\":" + "\"" + this.Contact + "\"");
-            sb.Append("\"Telephone\":" + "\"" + this.Telephone + "\"");
-            sb.Append("\"Address\":" + "\"" + this.Address + "\"");
-            sb.Append("\"Zipcode\":" + "\"" + this.Zipcode + "\"");
-            sb.Append("\"CompanyNo\":\"" + this.CompanyNo + "\"");
-            sb.Append("\"ActionIn\":\"" + this.ActionIn + "\"");
-            sb.Append("\"EMail\":" + "\"" + this.EMail + "\"");
-            sb.Append("\"EnableStatus\":" + "\"" + this.EnableStatus.ToString() + "\"");
+            sb.Append(",\"MenuId\":\"" + this.MenuId + "\"");
+            sb.Append(",\"BranchNo\":\"" + this.BranchNo + "\"");
+            sb.Append(",\"BranchName\":" + "\"" + this.BranchName + "\"");
+            sb.Append(",\"UpBranchNo\":\"" + this.UpBranchNo + "\"");
+            sb.Append(",\"BranchType\":" + "\"" + this.BranchType.ToString() + "\"");
+            sb.Append(",\"BranchZone\":\"" + this.BranchZone + "\"");
+            sb.Append(",\"TreeLevel\":\"" + this.TreeLevel + "\"");
+            sb.Append(",\"LocalNo\":" + "\"" + this.LocalNo + "\"");
+            sb.Append(",\"Contact\":" + "\"" + this.Contact + "\"");
+            sb.Append(",\"Telephone\":" + "\"" + this.Telephone + "\"");
+            sb.Append(",\"Address\":" + "\"" + this.Address + "\"");
+            sb.Append(",\"Zipcode\":" + "\"" + this.Zipcode + "\"");
+            sb.Append(",\"CompanyNo\":\"" + this.CompanyNo + "\"");
+            sb.Append(",\"ActionIn\":\"" + this.ActionIn + "\"");
+            sb.Append(",\"EMail\":" + "\"" + this.EMail + "\"");
+            sb.Append(",\"EnableStatus\":" + "\"" + this.EnableStatus.ToString() + "\"");
             // The key here is AllowLoginNum even though the packed field is pt_allow_login_num.
-            sb.Append("\"AllowLoginNum\":\"" + this.AllowLoginNum + "\"");
+            sb.Append(",\"AllowLoginNum\":\"" + this.AllowLoginNum + "\"");
             sb.Append("}");
             return sb.ToString();
         }

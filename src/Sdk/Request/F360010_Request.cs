@@ -162,24 +162,24 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
             // Keys follow the property names, not the packed wire names, so AuditAction here
             // corresponds to audit_action in InitParams.
             jsonWriter.Append("\"AuditAction\":\"" + AuditAction.ToString() + "\"");
-            jsonWriter.Append("\"MenuId\":\"" + MenuId + "\"");
-            jsonWriter.Append("\"BranchNo\":\"" + BranchNo + "\"");
-            jsonWriter.Append("\"BranchName\":\"" + BranchName + "\"");
-            jsonWriter.Append("\"UpBranchNo\":\"" + UpBranchNo + "\"");
-            jsonWriter.Append("\"BranchType\":\"" + BranchType.ToString() + "\"");
-            jsonWriter.Append("\"BranchZone\":\"" + BranchZone + "\"");
-            jsonWriter.Append("\"TreeLevel\":\"" + TreeLevel + "\"");
-            jsonWriter.Append("\"LocalNo\":\"" + LocalNo + "\"");
-            jsonWriter.Append("\"Contact\":\"" + Contact + "\"");
-            jsonWriter.Append("\"Telephone\":\"" + Telephone + "\"");
-            jsonWriter.Append("\"Address\":\"" + Address + "\"");
-            jsonWriter.Append("\"Zipcode\":\"" + Zipcode + "\"");
-            jsonWriter.Append("\"CompanyNo\":\"" + CompanyNo + "\"");
-            jsonWriter.Append("\"ActionIn\":\"" + ActionIn + "\"");
-            jsonWriter.Append("\"EMail\":\"" + EMail + "\"");
+            jsonWriter.Append(",\"MenuId\":\"" + MenuId + "\"");
+            jsonWriter.Append(",\"BranchNo\":\"" + BranchNo + "\"");
+            jsonWriter.Append(",\"BranchName\":\"" + BranchName + "\"");
+            jsonWriter.Append(",\"UpBranchNo\":\"" + UpBranchNo + "\"");
+            jsonWriter.Append(",\"BranchType\":\"" + BranchType.ToString() + "\"");
+            jsonWriter.Append(",\"BranchZone\":\"" + BranchZone + "\"");
+            jsonWriter.Append(",\"TreeLevel\":\"" + TreeLevel + "\"");
+            jsonWriter.Append(",\"LocalNo\":\"" + LocalNo + "\"");
+            jsonWriter.Append(",\"Contact\":\"" + Contact + "\"");
+            jsonWriter.Append(",\"Telephone\":\"" + Telephone + "\"");
+            jsonWriter.Append(",\"Address\":\"" + Address + "\"");
+            jsonWriter.Append(",\"Zipcode\":\"" + Zipcode + "\"");
+            jsonWriter.Append(",\"CompanyNo\":\"" + CompanyNo + "\"");
+            jsonWriter.Append(",\"ActionIn\":\"" + ActionIn + "\"");
+            jsonWriter.Append(",\"EMail\":\"" + EMail + "\"");
             // AllowLoginNum appears under its property name, while the packer sends it as
             // pt_allow_login_num.
-            jsonWriter.Append("\"AllowLoginNum\":\"" + AllowLoginNum + "\"");
+            jsonWriter.Append(",\"AllowLoginNum\":\"" + AllowLoginNum + "\"");
             jsonWriter.Append("}");
             return jsonWriter.ToString();
         }  

@@ -72,8 +72,8 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
             StringBuilder jsonWriter = new StringBuilder();
             jsonWriter.Append("{");
             jsonWriter.Append("\"MenuId\":\"" + MenuId + "\"");
-            jsonWriter.Append("\"ActionIn\":\"" + ActionIn + "\"");
-            jsonWriter.Append("\"BranchNo\":\"" + BranchNo + "\"");
+            jsonWriter.Append(",\"ActionIn\":\"" + ActionIn + "\"");
+            jsonWriter.Append(",\"BranchNo\":\"" + BranchNo + "\"");
             jsonWriter.Append("}");
             return jsonWriter.ToString();
         }  

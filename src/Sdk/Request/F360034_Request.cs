@@ -99,13 +99,13 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
             StringBuilder jsonWriter = new StringBuilder();
             jsonWriter.Append("{");
             jsonWriter.Append("\"MenuId\":\"" + MenuId + "\"");
-            jsonWriter.Append("\"BranchNo\":\"" + BranchNo + "\"");
-            jsonWriter.Append("\"AuditAction\":\"" + AuditAction.ToString() + "\"");
+            jsonWriter.Append(",\"BranchNo\":\"" + BranchNo + "\"");
+            jsonWriter.Append(",\"AuditAction\":\"" + AuditAction.ToString() + "\"");
             // InitDate is printed as its raw integer inside quotes, with no date formatting.
-            jsonWriter.Append("\"InitDate\":\"" + InitDate + "\"");
-            jsonWriter.Append("\"EnableStatus\":\"" + EnableStatus.ToString() + "\"");
-            jsonWriter.Append("\"OpFlag\":\"" + OpFlag.ToString() + "\"");
-            jsonWriter.Append("\"Remark\":\"" + Remark + "\"");
+            jsonWriter.Append(",\"InitDate\":\"" + InitDate + "\"");
+            jsonWriter.Append(",\"EnableStatus\":\"" + EnableStatus.ToString() + "\"");
+            jsonWriter.Append(",\"OpFlag\":\"" + OpFlag.ToString() + "\"");
+            jsonWriter.Append(",\"Remark\":\"" + Remark + "\"");
             jsonWriter.Append("}");
             return jsonWriter.ToString();
         }  

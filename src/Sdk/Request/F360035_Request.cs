@@ -87,10 +87,10 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
 			StringBuilder sb = new StringBuilder();
 			sb.Append("{");
 			sb.Append("\"MenuId\":\"" + MenuId + "\"");
-			sb.Append("\"BranchNo\":\"" + BranchNo + "\"");
-			sb.Append("\"AuditAction\":\"" + AuditAction + "\"");
-			sb.Append("\"InitDate\":\"" + InitDate + "\"");
-			sb.Append("\"EnableStatus\":\"" + EnableStatus + "\"");
+			sb.Append(",\"BranchNo\":\"" + BranchNo + "\"");
+			sb.Append(",\"AuditAction\":\"" + AuditAction + "\"");
+			sb.Append(",\"InitDate\":\"" + InitDate + "\"");
+			sb.Append(",\"EnableStatus\":\"" + EnableStatus + "\"");
 			sb.Append("}");
 			return sb.ToString();
 		}

@@ -91,26 +91,25 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Request
 
 
         /// <summary>
-        /// Builds a JSON-like string for logging; entries have no commas between them, so the text
-        /// is not valid JSON.
+        /// Builds a JSON string for logging, with a comma between entries.
         /// </summary>
         public override string ToString()
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("{");
             sb.Append("\"MenuId\":\"" + MenuId + "\"");
-            sb.Append("\"BranchNo\":\"" + BranchNo + "\"");
+            sb.Append(",\"BranchNo\":\"" + BranchNo + "\"");
 
-            sb.Append("\"AuditAction\":" + "\"" + AuditAction.ToString() + "\"");
+            sb.Append(",\"AuditAction\":" + "\"" + AuditAction.ToString() + "\"");
 
             // A null ProdAccount or CompanyCode is concatenated as an empty string.
-            sb.Append("\"ProdAccount\":" + "\"" + this.ProdAccount + "\"");
+            sb.Append(",\"ProdAccount\":" + "\"" + this.ProdAccount + "\"");
 
-            sb.Append("\"CompanyCode\":" + "\"" + this.CompanyCode + "\"");
+            sb.Append(",\"CompanyCode\":" + "\"" + this.CompanyCode + "\"");
 
-            sb.Append("\"PtprodSubType\":" + "\"" + this.PtprodSubType + "\"");
+            sb.Append(",\"PtprodSubType\":" + "\"" + this.PtprodSubType + "\"");
 
-            sb.Append("\"ActionIn\":\"" + ActionIn + "\"");
+            sb.Append(",\"ActionIn\":\"" + ActionIn + "\"");
             sb.Append("}");
             return sb.ToString();
         }
