@@ -6,7 +6,6 @@ namespace HSUF.Wpf.Core.Sdk
     public interface IResponse
     {
         void Parser(IT2UnPacker unpacker);
-        void Parser(object info);
     }
 
     public interface IRequest<TResponse> where TResponse : IResponse
