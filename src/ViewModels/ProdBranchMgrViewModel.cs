@@ -242,7 +242,6 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             };
             cmd.Execute(queryInfos, (wr) =>
             {
-                var result = wr.Result;
                 if (!wr.IsError)
                 {
                     F360012_InfoList = wr.Result;
@@ -305,8 +304,8 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
         {
             // Adding passes the full list, while editing passes null.
             var reg = new ProdBranchSetWnd(MenuId, new F360012_Info(), false, F360012_InfoList);
-            ((Window)reg).Owner = ((HSUCF.WPF.Core.PluginBase)this.CurrentPlugin).PluginWindow;
-            ((Window)reg).ShowDialog();
+            reg.Owner = ((HSUCF.WPF.Core.PluginBase)this.CurrentPlugin).PluginWindow;
+            reg.ShowDialog();
         }
 
         //编辑
@@ -481,8 +480,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 // index from going negative.
                 CurrentPageIndex = CurrentPageIndex == 0 ? 1 : CurrentPageIndex;
 
-                int itemCountMax = sourceInfoList.Count;
-                RecordCount = itemCountMax;
+                RecordCount = sourceInfoList.Count;
                 // Rounds the page count up. Example: 23 records with PageSize 10 give 3 pages, and
                 // 20 records give 2. An empty list gives 0 pages.
                 MaxPageCount = (sourceInfoList.Count % PageSize == 0) ? (sourceInfoList.Count / PageSize) : (sourceInfoList.Count / PageSize + 1);
