@@ -5,19 +5,19 @@ namespace CYVAZA.ProdBranchMgr
     public class _Context
     {
         /// <summary>
-        /// Created on first read of CmdManger and then reused; the null check takes no lock, so two
+        /// Created on first read of CmdManager and then reused; the null check takes no lock, so two
         /// threads reading it at once could each create one.
         /// </summary>
-        private static CommandManager cmdManger = null;
-        public static CommandManager CmdManger
+        private static CommandManager cmdManager = null;
+        public static CommandManager CmdManager
         {
             get
             {
-                if (cmdManger == null)
+                if (cmdManager == null)
                 {
-                    cmdManger = new CYVAZA.ProdBranchMgr.Sdk.Command.CommandManager();
+                    cmdManager = new CYVAZA.ProdBranchMgr.Sdk.Command.CommandManager();
                 }
-                return cmdManger;
+                return cmdManager;
             }
         }
     }

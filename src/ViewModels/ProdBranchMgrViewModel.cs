@@ -235,7 +235,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
         //请求机构
         private void ReqF360012Info(string branchNo = null)
         {
-            var cmd = _Context.CmdManger.F360012_Command;
+            var cmd = _Context.CmdManager.F360012_Command;
             var queryInfos = new F360012_Request()
             {
                 MenuId = MenuId
@@ -276,7 +276,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
         //删除
         private void DelProdBranch(int nBranchNo)
         {
-            var cmd = _Context.CmdManger.F360011_Command;
+            var cmd = _Context.CmdManager.F360011_Command;
             var queryInfos = new F360011_Request()
             {
                 MenuId = MenuId,
@@ -330,7 +330,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 BranchNo = info.BranchNo,//机构编号
                 ActionIn = 3
             };
-            var cmd = _Context.CmdManger.F360516_Command;
+            var cmd = _Context.CmdManager.F360516_Command;
             // Runs synchronously so that count holds the number of active products before the
             // confirmation prompts are chosen. On error, count stays 0 and only the single plain
             // prompt is shown.
@@ -381,7 +381,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                     Remark = remark
                 };
                 //提交操作信息
-                var reg_cmd = _Context.CmdManger.F360034_Command;
+                var reg_cmd = _Context.CmdManager.F360034_Command;
                 reg_cmd.Execute(reguestInfo, (wr) =>
                 {
                     if (!wr.IsError)
@@ -422,7 +422,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                     EnableStatus = '1'
                 };
                 //提交操作信息
-                var re_cmd = _Context.CmdManger.F360035_Command;
+                var re_cmd = _Context.CmdManager.F360035_Command;
                 re_cmd.Execute(reguestInfo, (wr) =>
                 {
                     if (!wr.IsError)

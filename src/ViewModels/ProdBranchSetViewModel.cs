@@ -463,7 +463,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             // expected to reject such input before this point.
             if (Int32.TryParse(BranchNo, out i))
             {
-                _Context.CmdManger.F360009_Command.Execute(new F360009_Request()
+                _Context.CmdManager.F360009_Command.Execute(new F360009_Request()
                 {
                     BranchType = this.BranchType,
                     BranchNo = i,
@@ -516,7 +516,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             Int32 i;
             if (Int32.TryParse(BranchNo, out i))
             {
-                _Context.CmdManger.F360010_Command.Execute(new F360010_Request()
+                _Context.CmdManager.F360010_Command.Execute(new F360010_Request()
                 {
                     BranchType = this.BranchType,
                     BranchNo = i,

@@ -8,7 +8,7 @@ using Xunit;
 namespace CYVAZA.ProdBranchMgr.Tests
 {
     /// <summary>
-    /// Each job goes through _Context.CmdManger to the replacement server behind HsufContext, with its
+    /// Each job goes through _Context.CmdManager to the replacement server behind HsufContext, with its
     /// request built as the view models build it. The server is one static store, so the jobs share
     /// this class, which xunit runs one test at a time, and each test works on branches no other test
     /// changes.
@@ -26,7 +26,7 @@ namespace CYVAZA.ProdBranchMgr.Tests
 
         private static ObservableCollection<F360012_Info> List()
         {
-            var wr = Run(_Context.CmdManger.F360012_Command, new F360012_Request { MenuId = MenuId });
+            var wr = Run(_Context.CmdManager.F360012_Command, new F360012_Request { MenuId = MenuId });
             Assert.False(wr.IsError, wr.ErrorMessage);
             return wr.Result;
         }
@@ -73,7 +73,7 @@ namespace CYVAZA.ProdBranchMgr.Tests
         [Fact]
         public void Add_IsListedAndAnExistingBranchNoIsRefused()
         {
-            var wr = Run(_Context.CmdManger.F360009_Command, AddRequest(5001));
+            var wr = Run(_Context.CmdManager.F360009_Command, AddRequest(5001));
             Assert.False(wr.IsError, wr.ErrorMessage);
 
             var added = Listed(5001);
@@ -84,7 +84,7 @@ namespace CYVAZA.ProdBranchMgr.Tests
             Assert.Equal(5, added.PtAllowLoginNum);
             Assert.Equal('1', added.EnableStatus);
 
-            var again = Run(_Context.CmdManger.F360009_Command, AddRequest(5001));
+            var again = Run(_Context.CmdManager.F360009_Command, AddRequest(5001));
             Assert.True(again.IsError);
             Assert.Contains("5001", again.ErrorMessage);
             Assert.Single(List(), b => b.BranchNo == 5001);
@@ -108,7 +108,7 @@ namespace CYVAZA.ProdBranchMgr.Tests
                 TreeLevel = info.TreeLevel,
                 AllowLoginNum = 20
             };
-            var wr = Run(_Context.CmdManger.F360010_Command, request);
+            var wr = Run(_Context.CmdManager.F360010_Command, request);
             Assert.False(wr.IsError, wr.ErrorMessage);
 
             var edited = Listed(2001);
@@ -118,31 +118,31 @@ namespace CYVAZA.ProdBranchMgr.Tests
             Assert.Equal(info.EnableStatus, edited.EnableStatus);
 
             request.BranchNo = 9999;
-            Assert.True(Run(_Context.CmdManger.F360010_Command, request).IsError);
+            Assert.True(Run(_Context.CmdManager.F360010_Command, request).IsError);
         }
 
         [Fact]
         public void Delete_RemovesTheBranchAndAnUnknownOneIsRefused()
         {
-            Run(_Context.CmdManger.F360009_Command, AddRequest(5003));
+            Run(_Context.CmdManager.F360009_Command, AddRequest(5003));
             var request = new F360011_Request { MenuId = MenuId, BranchNo = 5003 };
 
-            Assert.False(Run(_Context.CmdManger.F360011_Command, request).IsError);
+            Assert.False(Run(_Context.CmdManager.F360011_Command, request).IsError);
             Assert.Null(Listed(5003));
-            Assert.True(Run(_Context.CmdManger.F360011_Command, request).IsError);
+            Assert.True(Run(_Context.CmdManager.F360011_Command, request).IsError);
         }
 
         [Fact]
         public void Stop_CountsActiveProductsThenStopsTheBranch()
         {
             var query = new F360516_Request { MenuId = MenuId, BranchNo = 1001, ActionIn = 3 };
-            var products = Run(_Context.CmdManger.F360516_Command, query);
+            var products = Run(_Context.CmdManager.F360516_Command, query);
             Assert.False(products.IsError, products.ErrorMessage);
             Assert.Equal(new[] { "P1001A", "P1001B" }, products.Result.Select(p => p.ProdAccount));
             Assert.All(products.Result, p => Assert.True(p.IsEdtbtnEnabled));
 
             var stop = new F360034_Request { MenuId = MenuId, BranchNo = 1001, Remark = "停业整顿" };
-            Assert.False(Run(_Context.CmdManger.F360034_Command, stop).IsError);
+            Assert.False(Run(_Context.CmdManager.F360034_Command, stop).IsError);
 
             Assert.Equal('0', Listed(1001).EnableStatus);
         }
@@ -150,11 +150,11 @@ namespace CYVAZA.ProdBranchMgr.Tests
         [Fact]
         public void Start_EnablesAStoppedBranchAgain()
         {
-            Run(_Context.CmdManger.F360034_Command, new F360034_Request { MenuId = MenuId, BranchNo = 1002, Remark = "暂停" });
+            Run(_Context.CmdManager.F360034_Command, new F360034_Request { MenuId = MenuId, BranchNo = 1002, Remark = "暂停" });
             Assert.Equal('0', Listed(1002).EnableStatus);
 
             var start = new F360035_Request { MenuId = MenuId, BranchNo = 1002, EnableStatus = '1' };
-            Assert.False(Run(_Context.CmdManger.F360035_Command, start).IsError);
+            Assert.False(Run(_Context.CmdManager.F360035_Command, start).IsError);
 
             var started = Listed(1002);
             Assert.Equal('1', started.EnableStatus);
@@ -164,7 +164,7 @@ namespace CYVAZA.ProdBranchMgr.Tests
         [Fact]
         public void MainTree_ReturnsEveryBranch()
         {
-            var wr = Run(_Context.CmdManger.F360013_Command, new F360013_Request { MenuId = MenuId });
+            var wr = Run(_Context.CmdManager.F360013_Command, new F360013_Request { MenuId = MenuId });
 
             Assert.False(wr.IsError, wr.ErrorMessage);
             Assert.Equal(List().Select(b => b.BranchNo), wr.Result.Select(b => b.BranchNo));
