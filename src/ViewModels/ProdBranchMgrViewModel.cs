@@ -374,7 +374,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 // Marks the row busy while the request is in flight. The callback sets it back to
                 // true whatever the result.
                 info.IsStatusEnabled = false;
-                var reguestInfo = new F360034_Request()
+                var requestInfo = new F360034_Request()
                 {
                     MenuId = this.MenuId,
                     BranchNo = info.BranchNo,//机构编号
@@ -382,7 +382,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 };
                 //提交操作信息
                 var reg_cmd = _Context.CmdManager.F360034_Command;
-                reg_cmd.Execute(reguestInfo, (wr) =>
+                reg_cmd.Execute(requestInfo, (wr) =>
                 {
                     if (!wr.IsError)
                     {
@@ -415,7 +415,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             try
             {
                 info.IsStatusEnabled = false;
-                var reguestInfo = new F360035_Request()
+                var requestInfo = new F360035_Request()
                 {
                     MenuId = this.MenuId,
                     BranchNo = info.BranchNo,//机构编号
@@ -423,7 +423,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 };
                 //提交操作信息
                 var re_cmd = _Context.CmdManager.F360035_Command;
-                re_cmd.Execute(reguestInfo, (wr) =>
+                re_cmd.Execute(requestInfo, (wr) =>
                 {
                     if (!wr.IsError)
                     {
@@ -518,13 +518,13 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 return;
             }
             // Compares as strings, so branchNo must match BranchNo.ToString() exactly.
-            var cureentItem = sourceInfoList.FirstOrDefault(x => x.BranchNo.ToString().Equals(branchNo));
-            if (cureentItem == null)
+            var currentItem = sourceInfoList.FirstOrDefault(x => x.BranchNo.ToString().Equals(branchNo));
+            if (currentItem == null)
             {
                 PaginationData(sourceInfoList);
                 return;
             }
-            int itemIndex = sourceInfoList.IndexOf(cureentItem);
+            int itemIndex = sourceInfoList.IndexOf(currentItem);
             PageSize = PageSize == 0 ? 1 : PageSize;
             RecordCount = sourceInfoList.Count;
             MaxPageCount = (RecordCount + PageSize - 1) / PageSize;
@@ -552,7 +552,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             // Scrolling to the last row first, and only then to the selected row, makes the
             // selected row land at the visible edge from a known scroll position.
             dataGrid.ScrollIntoView(dataGrid.Items[dataGrid.Items.Count - 1], dataGrid.Columns[0]);
-            dataGrid.SelectedItem = cureentItem;
+            dataGrid.SelectedItem = currentItem;
             dataGrid.ScrollIntoView(dataGrid.SelectedItem, dataGrid.Columns[0]);
 
         }

@@ -25,7 +25,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             Title = "产品机构信息新增";
             close = CloseAction;
             // The default list of controls to validate. SaveAction replaces it with the result of
-            // GetValidataCtrlName before it validates.
+            // GetValidateCtrlName before it validates.
             CtrlNmae = "BranchNo,BranchName,Contact,Telephone,Address,Email,loginNum";
             BranchNo = "";
             // New branches are always created with branch type '7'.
@@ -358,7 +358,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
         /// </summary>
         private void SaveAction()
         {
-            CtrlNmae = GetValidataCtrlName();
+            CtrlNmae = GetValidateCtrlName();
             // HasError is read right after this flag is set, so the check assumes validation
             // updates HasError synchronously when IsStartValidation changes.
             IsStartValidation = true;
@@ -396,7 +396,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 }
             }
         }
-        private string GetValidataCtrlName()
+        private string GetValidateCtrlName()
         {
             List<string> ctrlNames = new List<string>();
             if (!isUpdate)
