@@ -18,11 +18,7 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Model
         private int tree_level;
         private string local_no;
         private string contact;
-        /// <summary>
-        /// Spelt Telphone here but Telephone in F360012_Info; a mapping by name will not match the
-        /// two.
-        /// </summary>
-        private string telphone;
+        private string telephone;
         private string zipcode;
         private string address;
         private int level1;
@@ -179,14 +175,13 @@ namespace CYVAZA.ProdBranchMgr.Sdk.Model
         /// <summary>
         /// 联系电话
         /// </summary>
-        public string Telphone
+        public string Telephone
         {
-            // A binding path must use this spelling; Telephone names no property on this type.
-            get { return this.telphone; }
+            get { return this.telephone; }
             set
             {
-                this.telphone = value;
-                RaisePropertyChanged(() => this.Telphone);
+                this.telephone = value;
+                RaisePropertyChanged(() => this.Telephone);
             }
         }
 
