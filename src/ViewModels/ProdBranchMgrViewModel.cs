@@ -136,20 +136,20 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
                 {
                     if (o != null)
                     {
-                        var items = (F360012_Info)o;
+                        var info = (F360012_Info)o;
                         // An EnableStatus of '1' means the branch is currently enabled, so this
                         // click stops it. Any other value starts it.
-                        if (items.EnableStatus == '1')
+                        if (info.EnableStatus == '1')
                         {
                             // The remark window is expected to fill the public remark field. If it
                             // stays blank or whitespace, the stop is dropped without a message.
                             CreateWindow<WarningRemarkView>(null, true, null);
                             if (!string.IsNullOrWhiteSpace(remark))
-                                btnTargeStopChickAction(items);
+                                btnTargeStopChickAction(info);
                         }
                         else
                         {
-                            btnTargeStartChickAction(items);
+                            btnTargeStartChickAction(info);
                         }
                     }
                 });
@@ -206,9 +206,9 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
             }
         }
 
-        private ObservableCollection<F360012_Info> SearchProductInfoAction(ObservableCollection<F360012_Info> sourceInfoList, string obj)
+        private ObservableCollection<F360012_Info> SearchProductInfoAction(ObservableCollection<F360012_Info> sourceInfoList, string searchKey)
         {
-            if (string.IsNullOrEmpty(obj) || sourceInfoList == null)
+            if (string.IsNullOrEmpty(searchKey) || sourceInfoList == null)
             {
                 // An empty key or a missing list returns the source list itself, not a filtered
                 // copy.
@@ -217,7 +217,7 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
 
             // Matches the key as a substring of either the branch number or the name. A null
             // BranchName would throw here.
-            return new ObservableCollection<F360012_Info>(sourceInfoList.Where(item => item.BranchNo.ToString().Contains(obj) || item.BranchName.Contains(obj)).ToList());
+            return new ObservableCollection<F360012_Info>(sourceInfoList.Where(item => item.BranchNo.ToString().Contains(searchKey) || item.BranchName.Contains(searchKey)).ToList());
         }
 
         //请求机构 函数
@@ -313,8 +313,8 @@ namespace CYVAZA.ProdBranchMgr.ViewModels
         {
             if (o != null)
             {
-                var items = (F360012_Info)o;
-                Window principalWnd = new ProdBranchSetWnd(MenuId, items, true, null);
+                var info = (F360012_Info)o;
+                Window principalWnd = new ProdBranchSetWnd(MenuId, info, true, null);
                 principalWnd.Owner = ((HSUCF.WPF.Core.PluginBase)CurrentPlugin).PluginWindow;
                 principalWnd.ShowDialog();
             }
